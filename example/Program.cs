@@ -13,7 +13,7 @@ void Report(string what)
 void Hit(Component target, string tag) => target.gameObject.SendMessage("OnCollisionEnter", new Collision { gameObject = new GameObject(tag) { tag = tag } });
 rockMovement[] Rocks() => UnityEngine.Object.FindObjectsOfType<rockMovement>();
 
-// The menu: the music of an earlier visit, the menu object, and each button clicked.
+// The menu: old music, the menu object, and each button clicked.
 new GameObject("MainMusic");
 var menu = new GameObject("Menu");
 menu.AddComponent<MainMenu>();
@@ -32,10 +32,11 @@ foreach (var script in new[] { typeof(Continue), typeof(continue2), typeof(conti
 	Input.held.Add(key);
 	Time.Frame(0.1f);
 	Input.held.Clear();
+	Time.Frame(0.1f);
 	Report($"{script.Name}, {key} held");
 }
 
-// A level: the camera and its ghost, the rock spawner, and three platforms that the Player touches.
+// A level: the camera, its ghost, the rock spawner and three platforms the Player touches.
 Application.LoadLevel("Level1");
 var view = new GameObject("Main Camera");
 var audio = view.AddComponent<AudioSource>();

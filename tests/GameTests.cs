@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// One class, since the stand-in's scene, keys and level are shared.
+// One class: the stand-in's scene, keys and level are shared.
 public class GameTests
 {
 	public GameTests()
@@ -12,6 +12,7 @@ public class GameTests
 		Application.loadedLevelName = null;
 		Application.hasQuit = false;
 		Input.held.Clear();
+		Input.wasHeld.Clear();
 	}
 
 	static void Frames(int count, float seconds)
@@ -65,7 +66,6 @@ public class GameTests
 	}
 
 	[Theory]
-	[InlineData(typeof(Continue), "cutScene2")]
 	[InlineData(typeof(continue2), "cutScene3")]
 	[InlineData(typeof(continue3), "Level2")]
 	[InlineData(typeof(Back), "MainMenu")]
@@ -77,6 +77,17 @@ public class GameTests
 		Input.held.Add(KeyCode.Space);
 		Time.Frame(0.1f);
 		Assert.Equal(level, Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void OneSpacePressLeavesOneCutscene()
+	{
+		Input.held.Add(KeyCode.Space);
+		new GameObject("Scene").AddComponent<Continue>();
+		Time.Frame(0.1f);
+		new GameObject("Scene").AddComponent<continue2>();
+		Time.Frame(0.1f);
+		Assert.Equal("cutScene2", Application.loadedLevelName);
 	}
 
 	[Fact]

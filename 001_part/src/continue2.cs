@@ -6,8 +6,7 @@ public class continue2 : MonoBehaviour
     void Update()
 
     {
-        // Holding Space from the previous scene carries straight through to this load.
-        if (Input.GetKey (KeyCode.Space)) 
+        if (Input.GetKeyDown (KeyCode.Space)) 
         {
             Application.LoadLevel("cutScene3");
         }

@@ -17,7 +17,7 @@ namespace UnityEngine
 
 		public static T[] FindObjectsOfType<T>() where T : Component => GameObject.live.SelectMany(g => g.parts.OfType<T>()).ToArray();
 
-		// Copies the object, its tag and scripts with their field values; the copy joins the live scene.
+		// Copies the object with its tag and scripts; the copy joins the scene.
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
 			var from = (GameObject)original;
@@ -64,7 +64,7 @@ namespace UnityEngine
 
 		public T GetComponent<T>() where T : Component => parts.OfType<T>().FirstOrDefault();
 
-		// How the host delivers a click, a collision or a trigger to the object's scripts.
+		// How the host delivers clicks, collisions and triggers.
 		public void SendMessage(string methodName, object value = null)
 		{
 			foreach (var script in parts.OfType<MonoBehaviour>().ToList())
@@ -154,17 +154,19 @@ namespace UnityEngine
 
 	public static class Input
 	{
-		// The keys held down in this frame, filled by the host.
-		public static HashSet<KeyCode> held = new HashSet<KeyCode>();
+		// The keys held down in this frame, filled by the host, and in the frame before.
+		public static HashSet<KeyCode> held = new HashSet<KeyCode>(), wasHeld = new HashSet<KeyCode>();
 
 		public static bool GetKey(KeyCode key) => held.Contains(key);
+
+		public static bool GetKeyDown(KeyCode key) => GetKey(key) && !wasHeld.Contains(key);
 	}
 
 	public static class Time
 	{
 		public static float deltaTime;
 
-		// One frame: Start once before a script's first Update, then Update on the scripts of every live object.
+		// One frame: Start before a script's first Update, then Update on every live script.
 		public static void Frame(float seconds)
 		{
 			deltaTime = seconds;
@@ -177,6 +179,7 @@ namespace UnityEngine
 				}
 				script.Call("Update");
 			}
+			Input.wasHeld = Input.held.ToHashSet();
 		}
 	}
 
@@ -185,7 +188,7 @@ namespace UnityEngine
 		public static string loadedLevelName;
 		public static bool hasQuit;
 
-		// Drops every live object that DontDestroyOnLoad did not keep.
+		// Drops each live object DontDestroyOnLoad did not keep.
 		public static void LoadLevel(string name)
 		{
 			loadedLevelName = name;
