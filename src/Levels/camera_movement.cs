@@ -6,13 +6,13 @@ public class camera_movement : MonoBehaviour
 	public float speed;
 	public GameObject ghost;
 	public float timer;
-	private float timerTimer;
+	private float interval;
 	private bool speedUp;
 	public float volumeUp = 5; 
 
 	void Start ()
 	{
-		timerTimer = timer;
+		interval = timer;
 	}
 	
 	void Update () 
@@ -33,7 +33,7 @@ public class camera_movement : MonoBehaviour
 			speed +=2;
 			Debug.Log(speed);
 			speedUp = false;
-			timer = timerTimer;
+			timer = interval;
 			// Pitch rises by volumeUp per interval; with 5, two speed-ups add 10.
 			audio.pitch +=volumeUp;
 		}

@@ -7,13 +7,13 @@ public class createRock : MonoBehaviour {
     public float time;                   ///// time that rock wait for creating
     public float MaxDis;
     private bool created;
-    private float times;
+    private float interval;
     private int count;
 	
 	void Start ()
     {
         created = false;
-        times = time;
+        interval = time;
 	}
 	
 	
@@ -44,7 +44,7 @@ public class createRock : MonoBehaviour {
         {
             created = false;
             // Restores the inspector value saved in Start, so rocks repeat every time seconds.
-            time = times;
+            time = interval;
         }
 
 	}
